@@ -1,0 +1,8 @@
+namespace NetTv
+{
+	public enum ChannelTypes
+	{
+		ctRadio = 1,
+		ctTelevision = 2
+	}
+}
