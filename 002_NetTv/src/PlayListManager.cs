@@ -78,6 +78,7 @@ namespace NetTv
                 // Load is outside the try block, so a malformed or interrupted playlist throws to
                 // the caller instead of showing the connection message.
                 m_docPlayListTelevision.Load(stream);
+                stream.Close();
 
                 WebClient wc1 = new WebClient();
                 wc1.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
@@ -96,6 +97,7 @@ namespace NetTv
                     }
                     
                     m_docPlayListRadio.Load(stream1);
+                    stream1.Close();
 
                 //Load the XML from local source
                 bool bLoadUserInfoFile = true;
@@ -558,11 +560,8 @@ namespace NetTv
                 XmlElement ePlayList = (XmlElement)m_docUserInfo.FirstChild;
                 XmlElement eMyChannels = (XmlElement)ePlayList.GetElementsByTagName("MyChannels").Item(0);
 
-                // The My Channels element is sent as raw XML in form fields that are not
-                // URL-encoded, so characters such as "&" or "+" in channel data or the email will
-                // change how the body is split.
                 string sXml = eMyChannels.OuterXml;
-                string str = "Email=" + Program.strEmail + "&MyChannelsXml=" + sXml;
+                string str = "Email=" + Uri.EscapeDataString(Program.strEmail) + "&MyChannelsXml=" + Uri.EscapeDataString(sXml);
                 HttpServiceProvider hsp = new HttpServiceProvider();
                 string res;
                 // The server response is not examined; only exceptions are reported to the user.

@@ -75,5 +75,20 @@ namespace NetTv
 			m_dtExpiryDate = DateTime.Parse(root.GetAttribute("ExpiryDate"));
 			m_strLicensedTo = root.GetAttribute("Name");
 		}
+
+		/// <summary>
+		/// Asks NetTV's server for the email's subscription, as Program.Main does, and applies its
+		/// rule: the subscription is current when it is Gold or its ExpiryDate is still ahead.
+		/// A server that can't be reached throws.
+		/// </summary>
+		public bool RequestIsCurrent(string strEmail)
+		{
+			HttpServiceProvider httpServiceProvider = new HttpServiceProvider();
+			string strURL = "http://" + GlobalConstants.STR_SERVER + "/GetSubscriptionInformation.asp?Email=" + strEmail;
+			string strXML = "";
+			httpServiceProvider.ProcessHttpGetRequest(strURL, out strXML);
+			FromXML(strXML);
+			return m_strSubscriptionType == "Gold" || m_dtExpiryDate.Subtract(DateTime.Today).Days > 0;
+		}
     }
 }

@@ -52,12 +52,14 @@ namespace NetTv
 		private XmlDocument m_docEmbed;
 
 		/// <summary>
-		/// The containing set is stored first because ProcessXmlEmbed reads its Name.
+		/// The containing set is stored first because ProcessXmlEmbed reads its Name; the
+		/// thumbnail is downloaded once the data is read.
 		/// </summary>
 		public Video(XmlElement eVideo,VideoSet vsContainer)
 		{
 			m_VideoSet=vsContainer;
 			LoadDataFromXml(eVideo);
+			DownloadThumbnail();
 		}
 
 		public VideoSet VideoSet
