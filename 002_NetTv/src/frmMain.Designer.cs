@@ -29,12 +29,12 @@ namespace NetTv
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.pnlLeft = new System.Windows.Forms.Panel();
+            this.pnlRight = new System.Windows.Forms.Panel();
+            this.pnlBottom = new System.Windows.Forms.Panel();
             this.btnLeft = new System.Windows.Forms.PictureBox();
             this.btnRight = new System.Windows.Forms.PictureBox();
             this.btnBottom = new System.Windows.Forms.PictureBox();
-            this.btnLeftExpanded = new System.Windows.Forms.PictureBox();
-            this.btnRightExpanded = new System.Windows.Forms.PictureBox();
-            this.btnBottomExpanded = new System.Windows.Forms.PictureBox();
             this.cpBtn = new CaptionButton.CaptionButton();
             this.btnClose = new System.Windows.Forms.Button();
             this.axWindowsMediaPlayer = new AxWMPLib.AxWindowsMediaPlayer();
@@ -42,7 +42,7 @@ namespace NetTv
             this.wbVideo = new System.Windows.Forms.WebBrowser();
             this.cboView = new System.Windows.Forms.ComboBox();
             this.tvwChannels = new System.Windows.Forms.TreeView();
-            this.wbBanner = new System.Windows.Forms.WebBrowser();
+            this.btnLeftExpanded = new System.Windows.Forms.PictureBox();
             this.cboCountry = new System.Windows.Forms.ComboBox();
             this.lblCount = new System.Windows.Forms.Label();
             this.lblPage = new System.Windows.Forms.Label();
@@ -54,6 +54,9 @@ namespace NetTv
             this.btnPrevious = new System.Windows.Forms.Button();
             this.btnNext = new System.Windows.Forms.Button();
             this.btnLast = new System.Windows.Forms.Button();
+            this.btnRightExpanded = new System.Windows.Forms.PictureBox();
+            this.wbBanner = new System.Windows.Forms.WebBrowser();
+            this.btnBottomExpanded = new System.Windows.Forms.PictureBox();
             this.cmnuChannels = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuAddToFavorites = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRemoveFromFavorites = new System.Windows.Forms.ToolStripMenuItem();
@@ -63,8 +66,46 @@ namespace NetTv
             this.tmrLogin = new System.Windows.Forms.Timer(this.components);
             this.tmrPing = new System.Windows.Forms.Timer(this.components);
             this.tmrBanner = new System.Windows.Forms.Timer(this.components);
+            this.pnlLeft.SuspendLayout();
+            this.pnlRight.SuspendLayout();
+            this.pnlBottom.SuspendLayout();
             this.cmnuChannels.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // pnlLeft
+            // 
+            this.pnlLeft.Controls.Add(this.cboView);
+            this.pnlLeft.Controls.Add(this.tvwChannels);
+            this.pnlLeft.Controls.Add(this.btnLeftExpanded);
+            this.pnlLeft.Location = new System.Drawing.Point(6, 24);
+            this.pnlLeft.Name = "pnlLeft";
+            this.pnlLeft.Size = new System.Drawing.Size(122, 168);
+            // 
+            // pnlRight
+            // 
+            this.pnlRight.Controls.Add(this.cboCountry);
+            this.pnlRight.Controls.Add(this.lblCount);
+            this.pnlRight.Controls.Add(this.lblPage);
+            this.pnlRight.Controls.Add(this.txtSearch);
+            this.pnlRight.Controls.Add(this.btnSearch);
+            this.pnlRight.Controls.Add(this.lstVideos);
+            this.pnlRight.Controls.Add(this.picThumbnail);
+            this.pnlRight.Controls.Add(this.btnFirst);
+            this.pnlRight.Controls.Add(this.btnPrevious);
+            this.pnlRight.Controls.Add(this.btnNext);
+            this.pnlRight.Controls.Add(this.btnLast);
+            this.pnlRight.Controls.Add(this.btnRightExpanded);
+            this.pnlRight.Location = new System.Drawing.Point(546, 66);
+            this.pnlRight.Name = "pnlRight";
+            this.pnlRight.Size = new System.Drawing.Size(128, 242);
+            // 
+            // pnlBottom
+            // 
+            this.pnlBottom.Controls.Add(this.wbBanner);
+            this.pnlBottom.Controls.Add(this.btnBottomExpanded);
+            this.pnlBottom.Location = new System.Drawing.Point(158, 404);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new System.Drawing.Size(356, 142);
             // 
             // btnLeft
             // 
@@ -92,33 +133,6 @@ namespace NetTv
             this.btnBottom.Name = "btnBottom";
             this.btnBottom.Size = new System.Drawing.Size(50, 10);
             this.btnBottom.Click += new System.EventHandler(this.btnSkin_Click);
-            // 
-            // btnLeftExpanded
-            // 
-            this.btnLeftExpanded.BackColor = System.Drawing.Color.SteelBlue;
-            this.btnLeftExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnLeftExpanded.Location = new System.Drawing.Point(50, 180);
-            this.btnLeftExpanded.Name = "btnLeftExpanded";
-            this.btnLeftExpanded.Size = new System.Drawing.Size(30, 8);
-            this.btnLeftExpanded.Click += new System.EventHandler(this.btnSkin_Click);
-            // 
-            // btnRightExpanded
-            // 
-            this.btnRightExpanded.BackColor = System.Drawing.Color.SteelBlue;
-            this.btnRightExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnRightExpanded.Location = new System.Drawing.Point(596, 297);
-            this.btnRightExpanded.Name = "btnRightExpanded";
-            this.btnRightExpanded.Size = new System.Drawing.Size(30, 8);
-            this.btnRightExpanded.Click += new System.EventHandler(this.btnSkin_Click);
-            // 
-            // btnBottomExpanded
-            // 
-            this.btnBottomExpanded.BackColor = System.Drawing.Color.SteelBlue;
-            this.btnBottomExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnBottomExpanded.Location = new System.Drawing.Point(310, 534);
-            this.btnBottomExpanded.Name = "btnBottomExpanded";
-            this.btnBottomExpanded.Size = new System.Drawing.Size(50, 8);
-            this.btnBottomExpanded.Click += new System.EventHandler(this.btnSkin_Click);
             // 
             // cpBtn
             // 
@@ -171,56 +185,58 @@ namespace NetTv
             "Favorites",
             "Recent",
             "My Channels"});
-            this.cboView.Location = new System.Drawing.Point(10, 28);
+            this.cboView.Location = new System.Drawing.Point(4, 4);
             this.cboView.Name = "cboView";
-            this.cboView.Size = new System.Drawing.Size(116, 21);
+            this.cboView.Size = new System.Drawing.Size(114, 21);
             this.cboView.SelectedIndexChanged += new System.EventHandler(this.cboView_SelectedIndexChanged);
             // 
             // tvwChannels
             // 
             this.tvwChannels.ContextMenuStrip = this.cmnuChannels;
-            this.tvwChannels.Location = new System.Drawing.Point(10, 52);
+            this.tvwChannels.Location = new System.Drawing.Point(4, 28);
             this.tvwChannels.Name = "tvwChannels";
-            this.tvwChannels.Size = new System.Drawing.Size(116, 122);
+            this.tvwChannels.Size = new System.Drawing.Size(114, 122);
             this.tvwChannels.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvwChannels_NodeMouseClick);
             this.tvwChannels.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvwChannels_NodeMouseDoubleClick);
             // 
-            // wbBanner
+            // btnLeftExpanded
             // 
-            this.wbBanner.Location = new System.Drawing.Point(160, 406);
-            this.wbBanner.Name = "wbBanner";
-            this.wbBanner.ScrollBarsEnabled = false;
-            this.wbBanner.Size = new System.Drawing.Size(350, 124);
+            this.btnLeftExpanded.BackColor = System.Drawing.Color.SteelBlue;
+            this.btnLeftExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnLeftExpanded.Location = new System.Drawing.Point(44, 156);
+            this.btnLeftExpanded.Name = "btnLeftExpanded";
+            this.btnLeftExpanded.Size = new System.Drawing.Size(30, 8);
+            this.btnLeftExpanded.Click += new System.EventHandler(this.btnSkin_Click);
             // 
             // cboCountry
             // 
             this.cboCountry.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboCountry.Location = new System.Drawing.Point(548, 70);
+            this.cboCountry.Location = new System.Drawing.Point(2, 4);
             this.cboCountry.Name = "cboCountry";
             this.cboCountry.Size = new System.Drawing.Size(122, 21);
             this.cboCountry.SelectedIndexChanged += new System.EventHandler(this.cboCountry_SelectedIndexChanged);
             // 
             // lblCount
             // 
-            this.lblCount.Location = new System.Drawing.Point(548, 94);
+            this.lblCount.Location = new System.Drawing.Point(2, 28);
             this.lblCount.Name = "lblCount";
             this.lblCount.Size = new System.Drawing.Size(122, 14);
             // 
             // lblPage
             // 
-            this.lblPage.Location = new System.Drawing.Point(548, 108);
+            this.lblPage.Location = new System.Drawing.Point(2, 42);
             this.lblPage.Name = "lblPage";
             this.lblPage.Size = new System.Drawing.Size(122, 14);
             // 
             // txtSearch
             // 
-            this.txtSearch.Location = new System.Drawing.Point(548, 124);
+            this.txtSearch.Location = new System.Drawing.Point(2, 58);
             this.txtSearch.Name = "txtSearch";
             this.txtSearch.Size = new System.Drawing.Size(86, 20);
             // 
             // btnSearch
             // 
-            this.btnSearch.Location = new System.Drawing.Point(636, 124);
+            this.btnSearch.Location = new System.Drawing.Point(90, 58);
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Size = new System.Drawing.Size(34, 20);
             this.btnSearch.Text = "Go";
@@ -229,21 +245,21 @@ namespace NetTv
             // lstVideos
             // 
             this.lstVideos.DisplayMember = "Title";
-            this.lstVideos.Location = new System.Drawing.Point(548, 148);
+            this.lstVideos.Location = new System.Drawing.Point(2, 82);
             this.lstVideos.Name = "lstVideos";
             this.lstVideos.Size = new System.Drawing.Size(122, 80);
             this.lstVideos.SelectedIndexChanged += new System.EventHandler(this.lstVideos_SelectedIndexChanged);
             // 
             // picThumbnail
             // 
-            this.picThumbnail.Location = new System.Drawing.Point(578, 230);
+            this.picThumbnail.Location = new System.Drawing.Point(32, 164);
             this.picThumbnail.Name = "picThumbnail";
             this.picThumbnail.Size = new System.Drawing.Size(60, 44);
             this.picThumbnail.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // btnFirst
             // 
-            this.btnFirst.Location = new System.Drawing.Point(548, 276);
+            this.btnFirst.Location = new System.Drawing.Point(2, 210);
             this.btnFirst.Name = "btnFirst";
             this.btnFirst.Size = new System.Drawing.Size(30, 18);
             this.btnFirst.Text = "|<";
@@ -251,7 +267,7 @@ namespace NetTv
             // 
             // btnPrevious
             // 
-            this.btnPrevious.Location = new System.Drawing.Point(579, 276);
+            this.btnPrevious.Location = new System.Drawing.Point(33, 210);
             this.btnPrevious.Name = "btnPrevious";
             this.btnPrevious.Size = new System.Drawing.Size(30, 18);
             this.btnPrevious.Text = "<";
@@ -259,7 +275,7 @@ namespace NetTv
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(610, 276);
+            this.btnNext.Location = new System.Drawing.Point(64, 210);
             this.btnNext.Name = "btnNext";
             this.btnNext.Size = new System.Drawing.Size(30, 18);
             this.btnNext.Text = ">";
@@ -267,11 +283,36 @@ namespace NetTv
             // 
             // btnLast
             // 
-            this.btnLast.Location = new System.Drawing.Point(641, 276);
+            this.btnLast.Location = new System.Drawing.Point(95, 210);
             this.btnLast.Name = "btnLast";
             this.btnLast.Size = new System.Drawing.Size(30, 18);
             this.btnLast.Text = ">|";
             this.btnLast.Click += new System.EventHandler(this.btnLast_Click);
+            // 
+            // btnRightExpanded
+            // 
+            this.btnRightExpanded.BackColor = System.Drawing.Color.SteelBlue;
+            this.btnRightExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnRightExpanded.Location = new System.Drawing.Point(50, 231);
+            this.btnRightExpanded.Name = "btnRightExpanded";
+            this.btnRightExpanded.Size = new System.Drawing.Size(30, 8);
+            this.btnRightExpanded.Click += new System.EventHandler(this.btnSkin_Click);
+            // 
+            // wbBanner
+            // 
+            this.wbBanner.Location = new System.Drawing.Point(2, 2);
+            this.wbBanner.Name = "wbBanner";
+            this.wbBanner.ScrollBarsEnabled = false;
+            this.wbBanner.Size = new System.Drawing.Size(350, 124);
+            // 
+            // btnBottomExpanded
+            // 
+            this.btnBottomExpanded.BackColor = System.Drawing.Color.SteelBlue;
+            this.btnBottomExpanded.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.btnBottomExpanded.Location = new System.Drawing.Point(152, 130);
+            this.btnBottomExpanded.Name = "btnBottomExpanded";
+            this.btnBottomExpanded.Size = new System.Drawing.Size(50, 8);
+            this.btnBottomExpanded.Click += new System.EventHandler(this.btnSkin_Click);
             // 
             // cmnuChannels
             // 
@@ -335,48 +376,36 @@ namespace NetTv
             this.Controls.Add(this.btnLeft);
             this.Controls.Add(this.btnRight);
             this.Controls.Add(this.btnBottom);
-            this.Controls.Add(this.btnLeftExpanded);
-            this.Controls.Add(this.btnRightExpanded);
-            this.Controls.Add(this.btnBottomExpanded);
             this.Controls.Add(this.cpBtn);
             this.Controls.Add(this.btnClose);
             this.Controls.Add(this.axWindowsMediaPlayer);
             this.Controls.Add(this.axRealAudio);
             this.Controls.Add(this.wbVideo);
-            this.Controls.Add(this.cboView);
-            this.Controls.Add(this.tvwChannels);
-            this.Controls.Add(this.wbBanner);
-            this.Controls.Add(this.cboCountry);
-            this.Controls.Add(this.lblCount);
-            this.Controls.Add(this.lblPage);
-            this.Controls.Add(this.txtSearch);
-            this.Controls.Add(this.btnSearch);
-            this.Controls.Add(this.lstVideos);
-            this.Controls.Add(this.picThumbnail);
-            this.Controls.Add(this.btnFirst);
-            this.Controls.Add(this.btnPrevious);
-            this.Controls.Add(this.btnNext);
-            this.Controls.Add(this.btnLast);
+            this.Controls.Add(this.pnlLeft);
+            this.Controls.Add(this.pnlRight);
+            this.Controls.Add(this.pnlBottom);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = GlobalConstants.APP_TITLE;
-            this.cmnuChannels.ResumeLayout(false);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmMain_FormClosing);
             this.Load += new System.EventHandler(this.frmMain_Load);
+            this.pnlLeft.ResumeLayout(false);
+            this.pnlRight.ResumeLayout(false);
+            this.pnlBottom.ResumeLayout(false);
+            this.cmnuChannels.ResumeLayout(false);
             this.ResumeLayout(false);
-            this.PerformLayout();
 
         }
 
         #endregion
 
+        internal System.Windows.Forms.Panel pnlLeft;
+        internal System.Windows.Forms.Panel pnlRight;
+        internal System.Windows.Forms.Panel pnlBottom;
         internal System.Windows.Forms.PictureBox btnLeft;
         internal System.Windows.Forms.PictureBox btnRight;
         internal System.Windows.Forms.PictureBox btnBottom;
-        internal System.Windows.Forms.PictureBox btnLeftExpanded;
-        internal System.Windows.Forms.PictureBox btnRightExpanded;
-        internal System.Windows.Forms.PictureBox btnBottomExpanded;
         internal CaptionButton.CaptionButton cpBtn;
         internal System.Windows.Forms.Button btnClose;
         internal AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer;
@@ -384,7 +413,7 @@ namespace NetTv
         internal System.Windows.Forms.WebBrowser wbVideo;
         internal System.Windows.Forms.ComboBox cboView;
         internal System.Windows.Forms.TreeView tvwChannels;
-        internal System.Windows.Forms.WebBrowser wbBanner;
+        internal System.Windows.Forms.PictureBox btnLeftExpanded;
         internal System.Windows.Forms.ComboBox cboCountry;
         internal System.Windows.Forms.Label lblCount;
         internal System.Windows.Forms.Label lblPage;
@@ -396,6 +425,9 @@ namespace NetTv
         internal System.Windows.Forms.Button btnPrevious;
         internal System.Windows.Forms.Button btnNext;
         internal System.Windows.Forms.Button btnLast;
+        internal System.Windows.Forms.PictureBox btnRightExpanded;
+        internal System.Windows.Forms.WebBrowser wbBanner;
+        internal System.Windows.Forms.PictureBox btnBottomExpanded;
         private System.Windows.Forms.ContextMenuStrip cmnuChannels;
         internal System.Windows.Forms.ToolStripMenuItem mnuAddToFavorites;
         internal System.Windows.Forms.ToolStripMenuItem mnuRemoveFromFavorites;

@@ -32,6 +32,7 @@ namespace NetTv
 			Region rgnView;
 			m_RegionCommandHandler.LoadSkin(out rgnView);
 			this.Region = rgnView;
+			ShowPanes();
 			this.BackgroundImage = GetSkinImage("NetTv.Resources.Player-None.bmp");
 			if (Program.bIsEvaluationVersion)
 				this.Text = GlobalConstants.APP_TITLE + " - Evaluation Version";
@@ -82,6 +83,17 @@ namespace NetTv
 				return;
 			this.Region = rgnView;
 			this.BackgroundImage = GetSkinImage(strImage);
+			ShowPanes();
+		}
+
+		/// <summary>
+		/// Mono clips only the window's own painting to its Region, not its controls, so each
+		/// pane is shown while the Region holds the pane's centre.
+		/// </summary>
+		private void ShowPanes()
+		{
+			foreach (Panel pnl in new Panel[] { pnlLeft, pnlRight, pnlBottom })
+				pnl.Visible = this.Region.IsVisible(pnl.Left + pnl.Width / 2, pnl.Top + pnl.Height / 2);
 		}
 
 		private void Login()
@@ -118,7 +130,7 @@ namespace NetTv
 			}
 		}
 
-		internal void PlayChannel(Channel objChannel)
+		private void PlayChannel(Channel objChannel)
 		{
 			wbVideo.Visible = false;
 			if (objChannel.Format == "RMP")

@@ -28,10 +28,13 @@ namespace NetTv.Tests
 			Assert.NotSame(imgNone, frm.BackgroundImage);
 			Assert.True(frm.Region.IsVisible(new Point(300, 500)));
 			Assert.True(frm.Region.IsVisible(new Point(20, 100)));
+			Assert.True(frm.pnlLeft.Visible && frm.pnlBottom.Visible);
+			Assert.False(frm.pnlRight.Visible);
 
 			Ui.Click(frm.btnLeftExpanded);
 			Assert.Equal(RegionCommandHandler.PlayerStates.psBottomExpanded, frm.m_RegionCommandHandler.PlayerState);
 			Assert.False(frm.Region.IsVisible(new Point(20, 100)));
+			Assert.False(frm.pnlLeft.Visible);
 			frm.Close();
 		}
 

@@ -1,4 +1,3 @@
-using Microsoft.Win32;
 using Xunit;
 
 namespace NetTv.Tests
@@ -11,7 +10,6 @@ namespace NetTv.Tests
 		public StartTests(ServerFixture server)
 		{
 			m_Server = server;
-			Registry.LocalMachine.DeleteSubKeyTree(Program.KEY, false);
 			Program.bRegisteredSuccessfully = false;
 		}
 
