@@ -58,6 +58,7 @@ namespace NetTv.Tests
 			frm.Close();
 			Assert.Contains(m_Server.Log, s => s.Contains("cmd=Logout&Email=session@main.example"));
 			Assert.True(frmSecond.m_LoginHandler.Login());
+			frmSecond.Close();
 		}
 
 		[Fact]
