@@ -40,7 +40,7 @@ namespace NetTv
 			Program.fSplash.Show();
 			Application.DoEvents();
 			if (m_PlayListManager.Initialize())
-				cboView.SelectedIndex = 0;
+				cboView.SelectedIndex = 0;	// Television by country: ShowChannelsCountrywise
 			else
 				cboView.Enabled = false;
 			Login();
