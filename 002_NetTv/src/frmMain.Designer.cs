@@ -238,7 +238,7 @@ namespace NetTv
             // 
             this.btnSearch.Location = new System.Drawing.Point(90, 58);
             this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new System.Drawing.Size(34, 20);
+            this.btnSearch.Size = new System.Drawing.Size(34, 22);
             this.btnSearch.Text = "Go";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
@@ -254,38 +254,38 @@ namespace NetTv
             // 
             this.picThumbnail.Location = new System.Drawing.Point(32, 164);
             this.picThumbnail.Name = "picThumbnail";
-            this.picThumbnail.Size = new System.Drawing.Size(60, 44);
+            this.picThumbnail.Size = new System.Drawing.Size(60, 42);
             this.picThumbnail.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             // 
             // btnFirst
             // 
-            this.btnFirst.Location = new System.Drawing.Point(2, 210);
+            this.btnFirst.Location = new System.Drawing.Point(2, 208);
             this.btnFirst.Name = "btnFirst";
-            this.btnFirst.Size = new System.Drawing.Size(30, 18);
+            this.btnFirst.Size = new System.Drawing.Size(30, 22);
             this.btnFirst.Text = "|<";
             this.btnFirst.Click += new System.EventHandler(this.btnFirst_Click);
             // 
             // btnPrevious
             // 
-            this.btnPrevious.Location = new System.Drawing.Point(33, 210);
+            this.btnPrevious.Location = new System.Drawing.Point(33, 208);
             this.btnPrevious.Name = "btnPrevious";
-            this.btnPrevious.Size = new System.Drawing.Size(30, 18);
+            this.btnPrevious.Size = new System.Drawing.Size(30, 22);
             this.btnPrevious.Text = "<";
             this.btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
             // 
             // btnNext
             // 
-            this.btnNext.Location = new System.Drawing.Point(64, 210);
+            this.btnNext.Location = new System.Drawing.Point(64, 208);
             this.btnNext.Name = "btnNext";
-            this.btnNext.Size = new System.Drawing.Size(30, 18);
+            this.btnNext.Size = new System.Drawing.Size(30, 22);
             this.btnNext.Text = ">";
             this.btnNext.Click += new System.EventHandler(this.btnNext_Click);
             // 
             // btnLast
             // 
-            this.btnLast.Location = new System.Drawing.Point(95, 210);
+            this.btnLast.Location = new System.Drawing.Point(95, 208);
             this.btnLast.Name = "btnLast";
-            this.btnLast.Size = new System.Drawing.Size(30, 18);
+            this.btnLast.Size = new System.Drawing.Size(30, 22);
             this.btnLast.Text = ">|";
             this.btnLast.Click += new System.EventHandler(this.btnLast_Click);
             // 
