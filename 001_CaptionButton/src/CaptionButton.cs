@@ -19,6 +19,8 @@ namespace CaptionButton
 
         protected override void OnPaint(PaintEventArgs pe)
         {
+            // The base button paints first, so the shape and text below are drawn over it.
+            base.OnPaint(pe);
             Graphics g = pe.Graphics;
             GraphicsPath p = new GraphicsPath();
             Rectangle cornerCutArc1 = new Rectangle(new Point(0, 0), new Size(38, 38) );
@@ -46,7 +48,9 @@ namespace CaptionButton
                 g.FillRegion(b, this.Region);
             }
             g.DrawString(Text, Font, t, new PointF(20, 15));
-            base.OnPaint(pe); 
+            p.Dispose();
+            b.Dispose();
+            t.Dispose();
         }
         protected override void Dispose(bool disposing)
         {

@@ -36,7 +36,7 @@ namespace NetTv
 
 				doc.LoadXml(strXml);
 
-				XmlElement root = (XmlElement)doc.FirstChild;
+				XmlElement root = doc.DocumentElement;
 
 				m_nCount = Int32.Parse(root.GetAttribute("Count"));
 				m_nInterval = Int32.Parse(root.GetAttribute("Interval"));

@@ -26,10 +26,16 @@ namespace NetTv
 			HttpWebResponse response=(HttpWebResponse)request.GetResponse();
 			Stream responseStream=response.GetResponseStream();
 			StreamReader streamReader=new StreamReader(responseStream);
-			output = streamReader.ReadToEnd();
-            
-			responseStream.Close();
-			streamReader.Close();            
+			try
+			{
+				output = streamReader.ReadToEnd();
+			}
+			finally
+			{
+				responseStream.Close();
+				streamReader.Close();
+				response.Close();
+			}
 		}
 
 		public void ProcessHttpGetRequest(string URL, out string output)
@@ -41,9 +47,16 @@ namespace NetTv
 			HttpWebResponse response=(HttpWebResponse)request.GetResponse();
 			Stream responseStream=response.GetResponseStream();
 			StreamReader streamReader=new StreamReader(responseStream);
-			output = streamReader.ReadToEnd();
-			responseStream.Close();
-			streamReader.Close();
+			try
+			{
+				output = streamReader.ReadToEnd();
+			}
+			finally
+			{
+				responseStream.Close();
+				streamReader.Close();
+				response.Close();
+			}
 		}
 	}
 }

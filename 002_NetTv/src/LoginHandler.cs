@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Windows.Forms;
 
@@ -25,7 +26,7 @@ namespace NetTv
 			m_tmrLogin.Stop();
 
 			m_cpBtn.Text = "Logging In";
-            string strURL = "http://" + GlobalConstants.STR_SERVER + "/CommandHandler.asp?cmd=Login&Email="+Program.strEmail;
+            string strURL = "http://" + GlobalConstants.STR_SERVER + "/CommandHandler.asp?cmd=Login&Email="+Uri.EscapeDataString(Program.strEmail);
 			
 			try{
 				string strResult;
@@ -70,12 +71,14 @@ namespace NetTv
 				return false;
 					
 			}
+			// Any other reply is retried too.
+			m_tmrLogin.Start();
 			return false;
 		}
 
 		public bool Ping()
 		{
-			string strURL = "http://"+GlobalConstants.STR_SERVER+ "/CommandHandler.asp?cmd=Ping&Email=" + Program.strEmail;
+			string strURL = "http://"+GlobalConstants.STR_SERVER+ "/CommandHandler.asp?cmd=Ping&Email=" + Uri.EscapeDataString(Program.strEmail);
 
 			try
 			{
@@ -107,7 +110,7 @@ namespace NetTv
 			{
 				return false;
 			}
-			string strURL = "http://"+GlobalConstants.STR_SERVER+"/CommandHandler.asp?cmd=Logout&Email=" + Program.strEmail;
+			string strURL = "http://"+GlobalConstants.STR_SERVER+"/CommandHandler.asp?cmd=Logout&Email=" + Uri.EscapeDataString(Program.strEmail);
     
 			try{
 				string strResult;

@@ -77,8 +77,9 @@ namespace NetTv
                 
                 // Load is outside the try block, so a malformed or interrupted playlist throws to
                 // the caller instead of showing the connection message.
-                m_docPlayListTelevision.Load(stream);
-                stream.Close();
+                using(wc)
+                using(stream)
+                    m_docPlayListTelevision.Load(stream);
 
                 WebClient wc1 = new WebClient();
                 wc1.Headers.Add("user-agent", "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.0.3705;)");
@@ -96,8 +97,9 @@ namespace NetTv
                         return false;
                     }
                     
-                    m_docPlayListRadio.Load(stream1);
-                    stream1.Close();
+                    using(wc1)
+                    using(stream1)
+                        m_docPlayListRadio.Load(stream1);
 
                 //Load the XML from local source
                 bool bLoadUserInfoFile = true;
@@ -111,8 +113,9 @@ namespace NetTv
                     }
                     catch(Exception)
                     {
-                        // A failed Load can leave the document partly filled, and
-                        // CreateUserInfoFile then appends a second root to it, which throws.
+                        // A failed Load can leave the document partly filled, so it is emptied
+                        // before CreateUserInfoFile adds the new root.
+                        m_docUserInfo.RemoveAll();
                         MessageBox.Show("Invalid User Information File!A New File will be created");
                         bLoadUserInfoFile = false;
                         

@@ -34,6 +34,7 @@ namespace NetTv
             catch (Exception)
             {
                 MessageBox.Show("Please Install the Latest version of Windows Media Player and Real Player", GlobalConstants.APP_TITLE);
+                return;
             }
             m_SubscriptionInformation = new SubscriptionInformation();
             if (IsFirstTime())

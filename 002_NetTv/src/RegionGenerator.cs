@@ -11,9 +11,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathAll(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathAll(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -21,9 +23,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathNone(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathNone(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -31,9 +35,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathLeft(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathLeft(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -41,9 +47,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathBottom(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathBottom(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -51,9 +59,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathRight(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathRight(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -61,9 +71,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathLeftBottom(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathLeftBottom(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -71,9 +83,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathBottomRight(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathBottomRight(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -81,9 +95,11 @@ namespace NetTv
         {
             get
             {
-                System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
-                CreatePathLeftRight(path);
-                return new System.Drawing.Region(path);
+                using (System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath())
+                {
+                    CreatePathLeftRight(path);
+                    return new System.Drawing.Region(path);
+                }
             }
         }
 
@@ -221,7 +237,6 @@ namespace NetTv
             Path.AddLine(509, 547, 159, 547);
             this.AddBottomPaneLeftCurve(Path);
             Path.AddLine(154, 541, 154, 389);
-            this.AddFrameLeftBottomCurve(Path);
             this.AddFrameLeftBottomCurve(Path);
             Path.AddLine(142, 380, 142, 249);
             this.AddLeftPaneBottomCurve(Path);

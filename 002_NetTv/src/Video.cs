@@ -176,8 +176,9 @@ namespace NetTv
 			else{this.m_nHeight=0;}
 
 			XmlElement eVideoResultEmbedTag=(XmlElement)eVideo.GetElementsByTagName("videoResultEmbedTag")[0];
-			// Without an embed tag, HasEmbed stays false and no player document is created.
-			if(eVideoResultEmbedTag==null){return;}
+			// Without an embed tag, or with an empty one, HasEmbed stays false and no player
+			// document is created.
+			if(eVideoResultEmbedTag==null || eVideoResultEmbedTag.FirstChild==null){return;}
 			string strOriginalEmbed=eVideoResultEmbedTag.FirstChild.OuterXml;
 			
 			// The embed arrives as escaped markup; the entities are decoded so it can be parsed as

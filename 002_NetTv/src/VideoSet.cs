@@ -14,7 +14,7 @@ namespace NetTv
 	{
 		protected const string APPID = "YOUR_TRUVEO_APP_ID";
 		/// <summary>
-		/// Highest start offset used for paging; GetLastVideoList jumps straight to it and
+		/// Highest start offset used for paging; GetLastVideoList stays within it and
 		/// HasNextResults compares against it.
 		/// </summary>
 		protected const long TRUVEO_START_AT_LIMIT = 999;
@@ -38,7 +38,8 @@ namespace NetTv
 		
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			// Built from the same name and position that Equals compares.
+			return (m_strName==null ? 0 : m_strName.GetHashCode())^m_nCurrentPosition.GetHashCode();
 		}
 		public override bool Equals(object obj)
 		{
@@ -173,7 +174,8 @@ namespace NetTv
 		
 		private string CorrectQueryString(string strInput)
 		{
-			string strCopy=strInput;
+			// Every other reserved character is escaped here; plus and space are handled below.
+			string strCopy=Uri.EscapeDataString(strInput).Replace("%2B","+").Replace("%20"," ");
 			string strCorrected=null;
 			
 			// A literal plus is escaped first so that the plus marks added for spaces below stay

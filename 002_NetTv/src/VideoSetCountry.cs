@@ -67,8 +67,9 @@ namespace NetTv
 		}
 		public override VideoSet Clone()
 		{
-			VideoSet newVideoSet=new VideoSetCountry(m_strName,m_strISOCode,m_nChannelCountDisplay,m_nVideoSetSize,
+			VideoSetCountry newVideoSet=new VideoSetCountry(m_strName,m_strISOCode,m_nChannelCountDisplay,m_nVideoSetSize,
 																							m_nCurrentPosition,m_strParameters,m_nShowAdult);
+			newVideoSet.m_strParametersDisplay=m_strParametersDisplay;
 			return newVideoSet;
 		}
 		public override long ChannelCountDisplay
@@ -127,9 +128,9 @@ namespace NetTv
 		}
 		public override ArrayList GetLastVideoList()
 		{
-			// The last page always starts at the service's start limit, not at the real end of the
-			// results.
-			m_nCurrentPosition=TRUVEO_START_AT_LIMIT;
+			// The last page starts at the page boundary of the country's last video, at most the
+			// service's start limit.
+			m_nCurrentPosition=((Math.Min(ChannelCountDisplay,TRUVEO_START_AT_LIMIT)-1)/m_nVideoSetSize)*m_nVideoSetSize;
 			return GetVideoList(BuildQuery());
 		}
 		public override ArrayList GetCurrentVideoList()

@@ -88,6 +88,19 @@ namespace NetTv.Tests
 		}
 
 		[Fact]
+		public void ABrokenUserFileIsReplacedByAnEmptyOne()
+		{
+			File.WriteAllText("UserInfo.xml", "<PlayList><Favorites><Radio /></Favorites></PlayList>\n<Recent>");
+			TreeView tvw = new TreeView();
+			PlayListManager pm = new PlayListManager(tvw);
+			bool bInitialized = false;
+			Assert.Equal(1, Ui.ClosingMessageBoxes(() => bInitialized = pm.Initialize()));
+			Assert.True(bInitialized);
+			pm.ShowChannelsFavorites();
+			Assert.Empty(Names(tvw.Nodes[0].Nodes["Radio"]));
+		}
+
+		[Fact]
 		public void ContextMenuKeepsFavoritesAndMyChannelsAndUploadsThem()
 		{
 			frmMain frm = Ui.OpenMain("menu@channels.example");

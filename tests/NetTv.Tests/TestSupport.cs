@@ -103,16 +103,20 @@ namespace NetTv.Tests
 		}
 
 		/// <summary>
-		/// Opens the main window as Program.Main does once the licence check has passed.
+		/// Opens the main window as Program.Main does once the licence check has passed; its load
+		/// must show just the given number of message boxes.
 		/// </summary>
-		public static frmMain OpenMain(string strEmail)
+		public static frmMain OpenMain(string strEmail, int nMessages = 0)
 		{
 			Program.fSplash = new frmSplash();
 			Program.fSplash.TopMost = true;
 			Program.strEmail = strEmail;
 			frmMain frm = new frmMain();
-			frm.Show();
-			Application.DoEvents();
+			Assert.Equal(nMessages, ClosingMessageBoxes(() =>
+			{
+				frm.Show();
+				Application.DoEvents();
+			}));
 			return frm;
 		}
 	}

@@ -34,13 +34,14 @@ namespace NetTv.Tests
 			Ui.Click(frm.btnPrevious);
 			Assert.Equal(0, vs.CurrentPosition);
 			Ui.Click(frm.btnLast);
-			Assert.Equal(999, vs.CurrentPosition);
-			Assert.Empty(Titles(frm));
+			Assert.Equal(10, vs.CurrentPosition);
+			Assert.Equal(new[] { "Space Launch Coverage" }, Titles(frm));
 
 			frm.txtSearch.Text = "rock music";
 			Ui.Click(frm.btnSearch);
 			Assert.Equal(new[] { "Rock Music Live in Chicago", "Rock Music Classics" }, Titles(frm));
 			Assert.Contains("rock music", frm.lblPage.Text);
+			Assert.Equal("rock music", vs.Clone().ParametersDisplay);
 			frm.txtSearch.Text = "";
 			Ui.Click(frm.btnSearch);
 			Assert.Equal(10, frm.lstVideos.Items.Count);
@@ -55,6 +56,10 @@ namespace NetTv.Tests
 			Assert.Equal("485", eEmbed.GetAttribute("width"));
 			Assert.Equal("380", eEmbed.GetAttribute("height"));
 			Assert.EndsWith("&autoplay=1", eEmbed.GetAttribute("src"));
+
+			// India's cricket video has an empty embed tag: it is listed, without a player.
+			Assert.Equal(0, Ui.ClosingMessageBoxes(() => frm.cboCountry.SelectedIndex = 2));
+			Assert.False(frm.lstVideos.Items.Cast<Video>().Single(v => v.Title == "Cricket Test Highlights").HasEmbed);
 			frm.Close();
 		}
 
