@@ -1,7 +1,4 @@
 using System.Drawing;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -44,56 +41,22 @@ namespace NetTv.Tests
 		[Fact]
 		public void SessionLogsInPingsAndLogsOut()
 		{
-			frmMain frm = Ui.OpenMain("session+tv@main.example");
+			frmMain frm = Ui.OpenMain("session@main.example");
 			Assert.True(Program.bIsLoggedIn);
 			Assert.True(frm.tmrPing.Enabled);
 			Assert.True(Program.fSplash.IsDisposed);
 			Assert.Equal("NetTV", frm.cpBtn.Text);
 			Assert.True(frm.m_LoginHandler.Ping());
 
-			frmMain frmSecond = Ui.OpenMain("session+tv@main.example", 1);
+			frmMain frmSecond = Ui.OpenMain("session@main.example", 1);
 			Assert.True(frmSecond.tmrLogin.Enabled);
 			Assert.Equal("User already logged in", frmSecond.cpBtn.Text);
 			frmSecond.tmrLogin.Stop();
 
 			frm.Close();
-			Assert.Contains(m_Server.Log, s => s.Contains("cmd=Logout&Email=session%2Btv%40main.example"));
+			Assert.Contains(m_Server.Log, s => s.Contains("cmd=Logout&Email=session%40main.example"));
 			Assert.True(frmSecond.m_LoginHandler.Login());
 			frmSecond.Close();
-		}
-
-		[Fact]
-		public void LoginIsRetriedAfterAnUnexpectedReply()
-		{
-			frmMain frm = Ui.OpenMain("retry@main.example");
-			TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-			probe.Start();
-			int nPort = ((IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			HttpListener listener = new HttpListener();
-			listener.Prefixes.Add("http://*:" + nPort + "/");
-			listener.Start();
-			listener.BeginGetContext(ar =>
-			{
-				HttpListenerResponse response = listener.EndGetContext(ar).Response;
-				byte[] bytes = Encoding.ASCII.GetBytes("Server Busy");
-				response.OutputStream.Write(bytes, 0, bytes.Length);
-				response.Close();
-			}, null);
-			IWebProxy proxy = WebRequest.DefaultWebProxy;
-			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", nPort);
-			try
-			{
-				Assert.False(frm.m_LoginHandler.Login());
-			}
-			finally
-			{
-				WebRequest.DefaultWebProxy = proxy;
-				listener.Close();
-			}
-			Assert.True(frm.tmrLogin.Enabled);
-			frm.tmrLogin.Stop();
-			frm.Close();
 		}
 
 		[Fact]

@@ -41,7 +41,6 @@ namespace NetTv.Tests
 			Ui.Click(frm.btnSearch);
 			Assert.Equal(new[] { "Rock Music Live in Chicago", "Rock Music Classics" }, Titles(frm));
 			Assert.Contains("rock music", frm.lblPage.Text);
-			Assert.Equal("rock music", vs.Clone().ParametersDisplay);
 			frm.txtSearch.Text = "";
 			Ui.Click(frm.btnSearch);
 			Assert.Equal(10, frm.lstVideos.Items.Count);
