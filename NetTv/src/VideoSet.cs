@@ -149,15 +149,15 @@ namespace NetTv
 					return null;
 				}
 				XmlElement eVideoSet=(XmlElement)eVideoSetReturn.GetElementsByTagName("VideoSet")[0];
-				XmlNodeList VideoList=eVideoSet.GetElementsByTagName("Video"); //all Videos from result
-                ArrayList VideoList_vector=new ArrayList(); //all Videos from result transformed to arraylist
+				XmlNodeList nlVideo=eVideoSet.GetElementsByTagName("Video"); //all Videos from result
+                ArrayList alVideos=new ArrayList();
 
-				foreach (XmlElement eVideo in VideoList)
+				foreach (XmlElement eVideo in nlVideo)
 				{
-                    VideoList_vector.Add(new Video(eVideo,this));//adding to the arraylist
+                    alVideos.Add(new Video(eVideo,this));
 				}
 				
-				return VideoList_vector;
+				return alVideos;
 			}
 			catch(Exception exc)
 			{
