@@ -369,8 +369,7 @@ namespace NetTv
 		}
 		private string UrlToFileName(string strUrl)
 		{
-			string strCopy=strUrl;
-			string[] arrParts=strCopy.Split(new Char[]{':'})[1].Split(new Char[]{'/'});
+			string[] arrParts=strUrl.Split(new Char[]{':'})[1].Split(new Char[]{'/'});
 			this.m_strThumbnailFileName=arrParts[arrParts.GetUpperBound(0)];
 			return m_strThumbnailFileName;
 		}

@@ -59,7 +59,6 @@ namespace NetTv
 			m_strISOCode=strISOCode;
 			m_nVideoSetSize=nVideoSetSize;
 			m_nChannelCountDisplay=nChannelCountDisplay;
-			m_nVideoSetSize=nVideoSetSize;
 			m_nCurrentPosition=nCurrentPosition;
 			m_strParameters=strParameters;
 
